@@ -1,0 +1,11 @@
+io.stdout:setvbuf("no")
+manager:SetAppId("4f1a")
+manager:Init()
+print(BuglyManager.appId, manager.appId)
+BuglyManager.appId = "x"
+print(manager.appId)
+print(manager.__eq(manager, manager), manager.__eq(manager, nil))
+print(tostring(manager))
+print(pcall(manager.SetAppId, manager))
+print(pcall(manager.SetAppId, manager, {}))
+print(pcall(manager.Init, 1))
